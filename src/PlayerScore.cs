@@ -10,7 +10,7 @@ public class PlayerScore : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-	
+		playerScore = 0;
 	}
 	
 	// Update is called once per frame

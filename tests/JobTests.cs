@@ -37,6 +37,11 @@ public class JobTests
 		Assert.Equal ("13", text.text);
 		Assert.Equal ("13", playerText.text);
 		Assert.Equal (12.6f, PlayerPrefs.GetFloat ("Score"));
+		// A new run counts from zero.
+		Application.LoadLevel ("test");
+		new GameObject ("again").AddComponent<PlayerScore> ().score = playerText;
+		Engine.Frame (1);
+		Assert.Equal ("2", playerText.text);
 	}
 
 	[Fact]
