@@ -39,7 +39,7 @@ public class JobTests
 		Assert.Equal (12.6f, PlayerPrefs.GetFloat ("Score"));
 		// A new run counts from zero.
 		Application.LoadLevel ("test");
-		new GameObject ("again").AddComponent<PlayerScore> ().score = playerText;
+		Add<PlayerScore> ("again").score = playerText;
 		Engine.Frame (1);
 		Assert.Equal ("2", playerText.text);
 	}
