@@ -3,7 +3,6 @@ using UnityEngine;
 public class repeatEnv : MonoBehaviour {
 
 	public GameObject ground;
-	private Vector3 vec;
 	// Use this for initialization
 	void Start () {
 		
@@ -16,7 +15,7 @@ public class repeatEnv : MonoBehaviour {
 	void OnTriggerEnter(Collider col){
 		if (col.gameObject.tag == "Player") {
 			// Each player entry places one more ground copy 980 units toward negative Z.
-			Instantiate (ground, vec = new Vector3 (ground.transform.position.x, ground.transform.position.y, ground.transform.position.z - 980), ground.transform.rotation);
+			Instantiate (ground, new Vector3 (ground.transform.position.x, ground.transform.position.y, ground.transform.position.z - 980), ground.transform.rotation);
 		}	
 	}
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class trafficGenerate : MonoBehaviour {
-	private Vector3 vec;
 	public GameObject traffic;
 	public Transform spawnPoint;
 	// Use this for initialization
