@@ -22,12 +22,12 @@ public class scoreMultiplier : MonoBehaviour {
 			scoreScript.score += 10f;
 			coinSound.SetActive (true);
 			coin.SetActive(false);
-			Invoke ("Ongameobject", 3f);
+			Invoke ("coinSoundOff", 3f);
 			Invoke ("coinOn",2f);
 
 		}	
 	}
-	void Ongameobject(){
+	void coinSoundOff(){
 		coinSound.SetActive(false);
 	}
 	void coinOn(){
